@@ -1,0 +1,2 @@
+// Plain stand-in for a Unity namespace that SpawnBroomba names.
+namespace UnityEngine.SceneManagement;
