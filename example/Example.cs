@@ -1,4 +1,4 @@
-// The example: builds the scene, presses the buttons and plays frames.
+// The example: builds the scene, presses buttons and plays frames.
 using System.Linq;
 using UnityEngine;
 
@@ -10,7 +10,7 @@ public static class Example
         manager.AddComponent<AudioSource>();
         SoundManager sounds = manager.AddComponent<SoundManager>();
         (sounds.titleTrack, sounds.battleTrack, sounds.deathSound, sounds.buttonHover, sounds.buttonClick, sounds.buttonCancel) =
-            (clip("title"), clip("battle"), clip("death"), clip("hover"), clip("click"), clip("cancel"));
+            (clip("title", 99), clip("battle", 99), clip("death"), clip("hover"), clip("click"), clip("cancel"));
         GameObject broomba = new GameObject("Broomba") { active = false };
         GameObject blade = new GameObject("Blade") { active = false };
         blade.transform.parent = broomba.transform;
@@ -22,7 +22,7 @@ public static class Example
     }
 
     //a placeholder clip
-    static AudioClip clip(string name) => new AudioClip { name = name };
+    static AudioClip clip(string name, float length = 1) => new AudioClip { name = name, length = length };
 
     //the music, one-shots and broombas
     public static string status() {

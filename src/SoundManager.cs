@@ -52,10 +52,11 @@ public class SoundManager : MonoBehaviour
     //clears out old sounds that have already been played
     private void deleteObject() {
         GameObject[] sounds = GameObject.FindGameObjectsWithTag("OneShot");
-        // Keeps the last five found objects and destroys the rest; with five or fewer, the loop
-        // never runs.
+        // Keeps five, and destroys the rest that have finished.
         for (int i = 0; i < sounds.Length-5; i++) {
-            Destroy(sounds[i]);
+            if (!sounds[i].GetComponent<AudioSource>().isPlaying) {
+                Destroy(sounds[i]);
+            }
         }
     }
 

@@ -52,7 +52,6 @@ public class Object
 public class GameObject : Object
 {
     public string tag;
-    //a prefab's objects are inactive
     public bool active = true;
     public Transform transform;
     public List<Component> components = new();
@@ -114,14 +113,16 @@ public class BoxCollider : Component
 public class AudioSource : Component
 {
     public AudioClip clip;
-    public bool isPlaying;
+    float end;
+    public bool isPlaying => Time.time < end;
 
-    //records that the clip plays
-    public void Play() => isPlaying = true;
+    //plays the clip to its end
+    public void Play() => end = Time.time + clip.length;
 }
 
 public class AudioClip : Object
 {
+    public float length;
 }
 
 public static class Time

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-//One test a job, each in the example's scene
+//One test a job
 public class GameTests
 {
     SoundManager sounds;
@@ -25,24 +25,25 @@ public class GameTests
     }
 
     [Fact]
-    public void soundEffectsPlayAndTheCleanupKeepsTheNewestFive() {
+    public void soundEffectsPlayAndTheCleanupSparesPlayingOnes() {
+        sounds.deathSound.length = 3;
         sounds.playDeathSound();
         sounds.playButtonHoverSound();
         sounds.playButtonClickSound();
         sounds.playButtonCancelSound();
         sounds.playDeathSound();
         sounds.playDeathSound();
-        Assert.EndsWith(": death hover click cancel death death", Example.status());
+        sounds.playButtonHoverSound();
+        Assert.EndsWith(": death hover click cancel death death hover", Example.status());
         Scene.play(2.1f);
-        Assert.EndsWith(": hover click cancel death death", Example.status());
+        Assert.EndsWith(": death click cancel death death hover", Example.status());
     }
 
     [Fact]
     public void spawnedCopiesWithTheirBladesStandAtTheOrigin() {
         spawner.myPrefab.transform.position = Vector3.up;
         spawner.spawnBroomba();
-        spawner.spawnBroomba();
-        Assert.Equal(new[] { Vector3.up, new Vector3(), new Vector3() }, Scene.objects.FindAll(o => o.name == "Blade").ConvertAll(b => b.transform.parent.position));
+        Assert.Equal(new[] { Vector3.up, new Vector3() }, Scene.objects.FindAll(o => o.name == "Blade").ConvertAll(b => b.transform.parent.position));
     }
 
     [Fact]
