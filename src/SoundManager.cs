@@ -20,7 +20,7 @@ public class SoundManager : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        source = gameObject.GetComponent<AudioSource>() as AudioSource;
+        source = gameObject.GetComponent<AudioSource>();
     }
 
     //plays the title music
