@@ -22,6 +22,6 @@ public class SpawnBroomba : MonoBehaviour
     /// origin with no rotation.
     /// </summary>
     public void spawnBroomba() {
-        GameObject thing = Instantiate(myPrefab,new Vector3(0,0,0),Quaternion.identity);
+        Instantiate(myPrefab,new Vector3(0,0,0),Quaternion.identity);
     }
 }
